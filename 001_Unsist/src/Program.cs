@@ -1,0 +1,21 @@
+using System;
+using System.IO;
+
+namespace Unsist
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string new999path = appDataPath + @"\17vee";
+            // A missing folder is skipped rather than throwing DirectoryNotFoundException.
+            if (Directory.Exists(new999path))
+            {
+                // Recursive, so a non-empty folder is removed instead of throwing IOException.
+                Directory.Delete(new999path, true);
+            }
+            string systemDir = Environment.SystemDirectory;
+        }
+    }
+}

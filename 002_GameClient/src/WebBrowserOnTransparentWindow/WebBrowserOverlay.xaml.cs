@@ -1,0 +1,148 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.ComponentModel;
+using System.Windows.Threading;
+using System.Windows.Interop;
+
+namespace WebBrowserOnTransparentWindow
+{
+    /// <summary>
+    /// Interaction logic for WebBrowserOverlay.xaml
+    /// </summary>
+    public partial class WebBrowserOverlay : Window
+    {
+        /// <summary>
+        /// Callers place their WinForms content in this host.
+        /// </summary>
+        public System.Windows.Forms.Integration.WindowsFormsHost WindowsFormsHost { get { return _wb; } }
+
+        private FrameworkElement _placementTarget;
+        /// <summary>
+        /// Only the first appearance positions the window through Left/Top/Width/Height. Later
+        /// moves and resizes go through MoveWindow in OnSizeLocationChanged.
+        /// </summary>
+        private bool firstShow;
+
+        public WebBrowserOverlay(FrameworkElement placementTarget)
+        {
+            InitializeComponent();
+            firstShow = true;
+            _placementTarget = placementTarget;
+
+            // Window.GetWindow returns null for an element not yet in a window, so the target must
+            // already be hosted when this is constructed.
+            Window owner = Window.GetWindow(placementTarget);
+
+            // The overlay is a separate top-level window, so it has to follow the owner's moves
+            // and the target's resizes by hand.
+            owner.LocationChanged += (sender, e) => { OnSizeLocationChanged(); };
+            _placementTarget.SizeChanged += (sender, e) => { OnSizeLocationChanged(); };
+            _placementTarget.IsVisibleChanged += (sender, e) =>
+            {
+                if (placementTarget.IsVisible == true)
+                {
+                    if (firstShow)
+                    {
+                        Point offset = _placementTarget.TranslatePoint(new Point(), Owner);
+                        Point size = new Point(_placementTarget.ActualWidth, _placementTarget.ActualHeight);
+
+                        var source = (HwndSource)PresentationSource.FromVisual(Owner);
+                        var matrix = source.CompositionTarget;
+                        offset = matrix.TransformToDevice.Transform(offset);
+                        size = matrix.TransformToDevice.Transform(size);
+
+                        GameClient.CommonFunction.POINT sPointOffset = new GameClient.CommonFunction.POINT(offset);
+                        GameClient.CommonFunction.ClientToScreen(source.Handle, ref sPointOffset);
+
+                        GameClient.CommonFunction.POINT point = new GameClient.CommonFunction.POINT(size);
+
+                        this.Left = sPointOffset.X;
+                        this.Top = sPointOffset.Y;
+                        this.Width = point.X;
+                        this.Height = point.Y;
+
+                        firstShow = false;
+                    }
+                    // The overlay's visibility mirrors the placement target's.
+                    this.Show();
+                }
+                else
+                {
+                    this.Hide();
+                }
+            };
+
+            // WPF refuses an Owner that has never been shown, so Owner is assigned only once the
+            // owner window is visible.
+            if (owner.IsVisible)
+            {
+                this.Owner = owner;
+                if (placementTarget.IsVisible)
+                {
+                    this.Show();
+                }
+            }
+            else
+            {
+                owner.IsVisibleChanged += (sender, e) =>
+                {
+                    if (owner.IsVisible)
+                    {
+                        this.Owner = owner;
+                        if (placementTarget.IsVisible)
+                        {
+                            this.Show();
+                        }
+                    }
+                };
+            }
+        }
+
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            base.OnClosing(e);
+            if (!e.Cancel)
+            {
+                // Closing the overlay also closes its owner. BeginInvoke defers that until this
+                // Closing handler has returned, and it is skipped if the close was cancelled.
+                this.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => { this.Owner.Close(); }));
+            }
+        }
+
+        private void OnSizeLocationChanged()
+        {
+            // Owner stays null until the owner window has been shown, so there is nothing to align
+            // to yet.
+            if (this.Owner == null)
+            {
+                return;
+            }
+
+            // The offset is relative to the owner in device-independent units. ClientToScreen and
+            // MoveWindow work in pixels, so at 150% scaling a 200x100 target becomes 300x150.
+            Point offset = _placementTarget.TranslatePoint(new Point(), Owner);
+            Point size = new Point(_placementTarget.ActualWidth, _placementTarget.ActualHeight);
+
+            var source = (HwndSource)PresentationSource.FromVisual(Owner);
+            var matrix = source.CompositionTarget;
+            offset = matrix.TransformToDevice.Transform(offset);
+            size = matrix.TransformToDevice.Transform(size);
+
+            GameClient.CommonFunction.POINT sPointOffset = new GameClient.CommonFunction.POINT(offset);
+            GameClient.CommonFunction.ClientToScreen(source.Handle, ref sPointOffset);
+
+            GameClient.CommonFunction.POINT point = new GameClient.CommonFunction.POINT(size);
+
+            // The overlay has no HwndSource until it has been shown once, so the move is skipped
+            // before then.
+            var source1 = (HwndSource)PresentationSource.FromVisual(this);
+            if (source1 != null)
+            {
+                GameClient.CommonFunction.MoveWindow(source1.Handle, sPointOffset.X, 
+                    sPointOffset.Y, point.X, point.Y, true);
+            }
+        }
+    }
+}
