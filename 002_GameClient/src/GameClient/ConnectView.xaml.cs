@@ -72,7 +72,7 @@ namespace GameClient
                 btnConnect.Visibility = Visibility.Visible;
 
             }
-            else if (mWirelessClient.ConnectState == WirelessClienConnecttState.Connect_Disconnect)
+            else if (mWirelessClient.ConnectState == WirelessClienConnecttState.State_UnConnect)
             {
                 // When Connect returns false, the view stays on the connect button and a modal
                 // notice asks the user to check the IP.
@@ -111,7 +111,7 @@ namespace GameClient
         /// </summary>
         public void UpdateButton()
         {
-            if (mWirelessClient.ConnectState == WirelessClienConnecttState.Connect_Disconnect)
+            if (mWirelessClient.ConnectState == WirelessClienConnecttState.State_UnConnect)
             {
                 btnDisConnect.Visibility = Visibility.Collapsed;
                 btnConnect.Visibility = Visibility.Visible;

@@ -19,7 +19,7 @@ namespace GameClient
         Translater translater;
 
         /// <summary>
-        /// Only winx86 selects Win32. Every other value, Unknown included, uses Win64.
+        /// Only X86 selects Win32. Every other value, Unknown included, uses Win64.
         /// </summary>
         CommonFunction.Platform m_Sys = CommonFunction.Platform.Unknown;
 
@@ -43,7 +43,7 @@ namespace GameClient
             }
             else if (e.Type == 2)
             {
-                if (m_Sys == CommonFunction.Platform.winx86)
+                if (m_Sys == CommonFunction.Platform.X86)
                 {
                     Win32.SendMouseMove(e.Arg1, e.Arg2);
                 }
@@ -69,7 +69,7 @@ namespace GameClient
                 {
                     if (cmd.Key == 1)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_LEFTDOWN);
                         }
@@ -80,7 +80,7 @@ namespace GameClient
                     }
                     else if (cmd.Key == 2)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_RIGHTDOWN);
                         }
@@ -91,7 +91,7 @@ namespace GameClient
                     }
                     else
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             // Convert.ToUInt16 throws OverflowException if Key is outside
                             // 0..65535. Ids from the mapping file are not range-checked.
@@ -107,7 +107,7 @@ namespace GameClient
                 {
                     if (cmd.Key == 1)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_LEFTUP);
                         }
@@ -118,7 +118,7 @@ namespace GameClient
                     }
                     else if (cmd.Key == 2)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_RIGHTUP);
                         }
@@ -129,7 +129,7 @@ namespace GameClient
                     }
                     else
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendKeyUp(Convert.ToUInt16(cmd.Key), cmd.Extend);
                         }
@@ -167,7 +167,7 @@ namespace GameClient
                     queue.Dequeue();
                     if (cmd.Key == 1)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_LEFTDOWN);
                         }
@@ -178,7 +178,7 @@ namespace GameClient
                     }
                     else if (cmd.Key == 2)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_RIGHTDOWN);
                         }
@@ -189,7 +189,7 @@ namespace GameClient
                     }
                     else
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendKeyPress(Convert.ToUInt16(cmd.Key), cmd.Extend);
                         }
@@ -204,7 +204,7 @@ namespace GameClient
                     queue.Dequeue();
                     if (cmd.Key == 1)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_LEFTUP);
                         }
@@ -215,7 +215,7 @@ namespace GameClient
                     }
                     else if (cmd.Key == 2)
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendMouseEvent(Win32.MOUSEEVENTF_RIGHTUP);
                         }
@@ -226,7 +226,7 @@ namespace GameClient
                     }
                     else
                     {
-                        if (m_Sys == CommonFunction.Platform.winx86)
+                        if (m_Sys == CommonFunction.Platform.X86)
                         {
                             Win32.SendKeyUp(Convert.ToUInt16(cmd.Key), cmd.Extend);
                         }
@@ -268,7 +268,7 @@ namespace GameClient
                 // Values 1 and 2 stand for the left and right mouse buttons, not key codes.
                 if (key == 1)
                 {
-                    if (m_Sys == CommonFunction.Platform.winx86)
+                    if (m_Sys == CommonFunction.Platform.X86)
                     {
                         Win32.SendMouseEvent(Win32.MOUSEEVENTF_LEFTDOWN);
                     }
@@ -279,7 +279,7 @@ namespace GameClient
                 }
                 else if (key == 2)
                 {
-                    if (m_Sys == CommonFunction.Platform.winx86)
+                    if (m_Sys == CommonFunction.Platform.X86)
                     {
                         Win32.SendMouseEvent(Win32.MOUSEEVENTF_RIGHTDOWN);
                     }
@@ -290,7 +290,7 @@ namespace GameClient
                 }
                 else
                 {
-                    if (m_Sys == CommonFunction.Platform.winx86)
+                    if (m_Sys == CommonFunction.Platform.X86)
                     {
                         // Convert.ToUInt16 throws OverflowException for negative key values.
                         Win32.SendKeyPress(Convert.ToUInt16(key));
@@ -322,7 +322,7 @@ namespace GameClient
             {
                 if (key == 1)
                 {
-                    if (m_Sys == CommonFunction.Platform.winx86)
+                    if (m_Sys == CommonFunction.Platform.X86)
                     {
                         Win32.SendMouseEvent(Win32.MOUSEEVENTF_LEFTUP);
                     }
@@ -333,7 +333,7 @@ namespace GameClient
                 }
                 else if (key == 2)
                 {
-                    if (m_Sys == CommonFunction.Platform.winx86)
+                    if (m_Sys == CommonFunction.Platform.X86)
                     {
                         Win32.SendMouseEvent(Win32.MOUSEEVENTF_RIGHTUP);
                     }
@@ -344,7 +344,7 @@ namespace GameClient
                 }
                 else
                 {
-                    if (m_Sys == CommonFunction.Platform.winx86)
+                    if (m_Sys == CommonFunction.Platform.X86)
                     {
                         Win32.SendKeyUp(Convert.ToUInt16(key));
                     }

@@ -2,7 +2,7 @@ using System;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using System.Windows.Forms;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 namespace GameClient
 {

@@ -7,7 +7,6 @@ namespace GameClient.ServiceReference {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "3.0.30319.1")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://test.wan_1105.elritec.com/")]
     [System.ServiceModel.XmlSerializerFormatAttribute()]
     public interface api_router_GameclientPort {

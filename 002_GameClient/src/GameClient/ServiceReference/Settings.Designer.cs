@@ -7,6 +7,12 @@ namespace GameClient.ServiceReference {
         
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://test.wan_1105.elritec.com/webservices/api_router_Gameclient?wsdl")]
