@@ -29,6 +29,7 @@ namespace GameClient
         private List<Game> mCurGameList;
         private MyTreeNodeBean mTreeNode;
         private WirelessClientManager wcm;
+        private AutoConnect mAutoConnect;
         private int mCurPageIndex;
         private int mMyGameCurPage;
         private string mAppPath;
@@ -271,6 +272,22 @@ namespace GameClient
             gm.OnGameListChanged += new GameManager.GameListChangedHandler(gm_OnGameListChanged);
             gm.OnMyGamesListChanged +=new EventHandler(gm_OnMyGamesListChanged);
             gm.LoadGameList();
+            // A phone that announces itself on the network is added and connected.
+            mAutoConnect = new AutoConnect();
+            mAutoConnect.OnAutoConnect += new AutoConnect.AutoConnectHandler(mAutoConnect_OnAutoConnect);
+            mAutoConnect.StartAutoConnect();
+        }
+
+        private void mAutoConnect_OnAutoConnect(string ip)
+        {
+            // As btnNext_Click: only one device is kept.
+            if (wcm.GetDevicesList().Count > 0)
+            {
+                return;
+            }
+            WirelessClient newDevice = wcm.AddMobilePhoneWIFI(ip);
+            newDevice.ConnectAsync();
+            newDevice.SetClient(this);
         }
 
         private void Window_MouseDown(object sender, MouseButtonEventArgs e)
@@ -303,7 +320,7 @@ namespace GameClient
                 if ((categorys != null) &&
                     (index < categorys.Data.Count))
                 {
-                    thumb.categorys = categorys.Data[i];
+                    thumb.categorys = categorys.Data[index];
                 }
                 else
                 {
@@ -412,11 +429,8 @@ namespace GameClient
                         scrollbar.Children.Add(scollButton);
                     }
                     scrollbar.Width = Page * 21;
-                    rPageButton.Visibility = Visibility.Visible;
-                    if (Page > 2)
-                    {
-                        lPageButton.Visibility = Visibility.Visible;
-                    }
+                    lPageButton.Visibility = mCurPageIndex > 0 ? Visibility.Visible : Visibility.Hidden;
+                    rPageButton.Visibility = mCurPageIndex + 1 < Page ? Visibility.Visible : Visibility.Hidden;
                 }
                 else
                 {
@@ -441,26 +455,32 @@ namespace GameClient
                     }
                 }
             }
+            ShowGamePage(gamelist, mCurGameList, mCurPageIndex);
+        }
+
+        private void RefreshMyGameListPanel()
+        {
+            ShowGamePage(mygamelist, gm.GetMyGames(), mMyGameCurPage);
+        }
+
+        private void ShowGamePage(Panel grid, List<Game> games, int page)
+        {
             // Page 1 fills its slots with items 9 to 17. Any slot whose index passes the list end
             // is cleared.
             for (int i = 0; i < 9; i++)
             {
-                GameThumbView thumb = (gamelist.Children[i] as GameThumbView);
-                int index = mCurPageIndex * 9 + i;
-                if ((mCurGameList != null) &&
-                    (index < mCurGameList.Count))
+                GameThumbView thumb = (grid.Children[i] as GameThumbView);
+                int index = page * 9 + i;
+                if ((games != null) &&
+                    (index < games.Count))
                 {
-                    thumb.Game = mCurGameList[index];
+                    thumb.Game = games[index];
                 }
                 else
                 {
                     thumb.Game = null;
                 }
             }
-        }
-
-        private void RefreshMyGameListPanel()
-        {
         }
 
         private void RefreshMyGameScrollBar()
@@ -498,8 +518,7 @@ namespace GameClient
             if (mCurPageIndex != (int)scollButton.Tag)
             {
                 mCurPageIndex = (int)scollButton.Tag;
-                RefreshGameListPanel(null);
-                RefreshScrollBar(null);
+                RefreshCurrentPage();
             }
         }
         private void myGameScrollbar_Checked(object sender, RoutedEventArgs e)
@@ -696,8 +715,25 @@ namespace GameClient
             // There is no bound check here. The right arrow is shown only when a further page
             // exists, as set in RefreshScrollBar.
             mCurPageIndex += 1;
-            RefreshGameListPanel(null);
-            RefreshScrollBar(null);
+            RefreshCurrentPage();
+        }
+
+        /// <summary>
+        /// The dots and arrows page the open category's games, or the categories when none is
+        /// open.
+        /// </summary>
+        private void RefreshCurrentPage()
+        {
+            if (mCurGameList != null)
+            {
+                RefreshGameListPanel(null);
+                RefreshScrollBar(null);
+            }
+            else
+            {
+                RefreshScrollBar(gm.GetCategory());
+                RefreshCategorysPanel(gm.GetCategory());
+            }
         }
 
         private void btnGameHall_Click(object sender, RoutedEventArgs e)
@@ -748,8 +784,7 @@ namespace GameClient
             // The left arrow is hidden on page 0 by RefreshScrollBar, which keeps the index from
             // going below 0 through this button.
             mCurPageIndex -= 1;
-            RefreshGameListPanel(null);
-            RefreshScrollBar(null);
+            RefreshCurrentPage();
         }
 
         private void btnPlayGame_Click(object sender, RoutedEventArgs e)
@@ -867,7 +902,7 @@ namespace GameClient
                     newMessage.Owner = this;
                     newMessage.ShowDialog();
                 }
-                else if (devices[0].ConnectState == WirelessClienConnecttState.State_Disconnect)
+                else if (devices[0].ConnectState == WirelessClienConnecttState.State_UnConnect)
                 {
                     newMessage = new Message();
                     newMessage.SetMessage("连接中断，请核实IP再次连接！");

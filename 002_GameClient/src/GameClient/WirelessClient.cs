@@ -488,7 +488,7 @@ namespace GameClient
 
         public void StartUdpServer()
         {
-            IPEndPoint ipep = new IPEndPoint(IPAddress.Any, TCP_SERVER_PORT);
+            IPEndPoint ipep = new IPEndPoint(IPAddress.Any, UDP_SERVER_PORT);
             mUdpSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             mUdpSocket.Bind(ipep);
             IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
@@ -528,9 +528,6 @@ namespace GameClient
                         ms.Position = 8;
                         ms.Read(temp, 0, 24);
                         asyncOp.Post(ReceiveUdpMessage, temp);
-                        WirelessClientEventArgs e = new WirelessClientEventArgs(temp);
-                        if (OnWirelessClientEvent != null)
-                            OnWirelessClientEvent(this, e);
                         urs.b = new Byte[32];
                         mUdpSocket.BeginReceiveFrom(urs.b, 0, urs.b.Length, SocketFlags.None, ref Remote, new AsyncCallback(UdpReceiveCallback), urs);
                     }

@@ -969,9 +969,16 @@ namespace GameClient
         /// 开启接收数据的套接字
         private Socket mUdpSocket;
 
+        /// 手机通告了自己的IP地址
+        public event AutoConnectHandler OnAutoConnect;
+
+        public delegate void AutoConnectHandler(string ip);
+
         /// 构造方法
         public AutoConnect()
         {
+            asyncOp = AsyncOperationManager.CreateOperation(null);
+            ReceiveUdpMessage = new SendOrPostCallback(OnReceiveUdpMessage);
         }
 
         /// 开启UDP数据接收
@@ -985,8 +992,8 @@ namespace GameClient
             // Binding to any local address on a fixed port. A second binder on the same port gets
             // a SocketException.
             mUdpSocket.Bind(localEp);
-            // The 9-byte buffer holds a 5-byte header followed by a 4-byte payload.
-            UdpReceiveState rs = new UdpReceiveState(mUdpSocket, new byte[9]);
+            // The 11-byte buffer holds the 7-byte header "cymevan" followed by a 4-byte payload.
+            UdpReceiveState rs = new UdpReceiveState(mUdpSocket, new byte[11]);
             IPEndPoint iep = new IPEndPoint(IPAddress.Any, UDP_PORT);
             EndPoint tempRemoteEp = iep;
             mUdpSocket.BeginReceiveFrom
@@ -1009,10 +1016,10 @@ namespace GameClient
                 EndPoint tempRemoteEp = iep;
                 int rcvBuf = rs.s.EndReceiveFrom(result, ref tempRemoteEp);
 
-                // Only datagrams that fill the whole 9-byte buffer are handled.
+                // Only datagrams that fill the whole 11-byte buffer are handled.
                 if (rcvBuf == rs.b.Length)
                 {
-                    string tmpInfo = Encoding.ASCII.GetString(rs.b, 0, 5);
+                    string tmpInfo = Encoding.ASCII.GetString(rs.b, 0, 7);
                     if (!tmpInfo.Equals("cymevan"))
                     {
                         // Re-arms the receive so a foreign datagram does not end listening.
@@ -1023,7 +1030,7 @@ namespace GameClient
                     }
                     byte[] iTmp = new byte[4];
                     //去掉协议头，取后4个字节
-                    new MemoryStream(rs.b) { Position = 5 }.Read(iTmp, 0, 4);
+                    new MemoryStream(rs.b) { Position = 7 }.Read(iTmp, 0, 4);
                     //主线程工作
                     asyncOp.Post(ReceiveUdpMessage, iTmp);
                 }
@@ -1034,6 +1041,12 @@ namespace GameClient
                 // issued.
                 return;
             }
+        }
+
+        /// 主线程: 把4个字节的IPv4地址交给监听者
+        private void OnReceiveUdpMessage(object arg)
+        {
+            OnAutoConnect?.Invoke(new IPAddress((byte[])arg).ToString());
         }
 
         /// 存储接收数据的状态
