@@ -8,7 +8,7 @@ namespace Unsist
         static void Main(string[] args)
         {
             string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string new999path = appDataPath + @"\17vee";
+            string new999path = appDataPath + @"\cymevan";
             // A missing folder is skipped rather than throwing DirectoryNotFoundException.
             if (Directory.Exists(new999path))
             {
