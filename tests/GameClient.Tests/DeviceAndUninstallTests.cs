@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace GameClient.Tests
+{
+    public class DeviceAndUninstallTests
+    {
+        [Fact]
+        public void PhoneAnnouncementHandsOnItsAddressAndOtherHeadersDoNot()
+        {
+            AutoConnect autoConnect = new AutoConnect();
+            List<string> found = new List<string>();
+            ManualResetEvent announced = new ManualResetEvent(false);
+            autoConnect.OnAutoConnect += ip => { found.Add(ip); announced.Set(); };
+            autoConnect.StartAutoConnect();
+
+            using (UdpClient phone = new UdpClient())
+            {
+                byte[] other = Encoding.ASCII.GetBytes("17WE---").Concat(new byte[] { 127, 0, 0, 8 }).ToArray();
+                byte[] hello = Encoding.ASCII.GetBytes("cymevan").Concat(new byte[] { 127, 0, 0, 9 }).ToArray();
+                phone.Send(other, other.Length, "127.0.0.1", 54321);
+                phone.Send(hello, hello.Length, "127.0.0.1", 54321);
+            }
+
+            Assert.True(announced.WaitOne(5000));
+            Assert.Equal(new[] { "127.0.0.9" }, found);
+        }
+
+        private static int RunUnsist(string appData)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unsist.exe"));
+            info.UseShellExecute = false;
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = appData;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process unsist = Process.Start(info))
+            {
+                unsist.WaitForExit();
+                return unsist.ExitCode;
+            }
+        }
+
+        [Fact]
+        public void UninstallRemovesTheHallFolderWithAllItHoldsAndPassesWhenItIsGone()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), "appdata-" + Guid.NewGuid().ToString("N"));
+            string hall = Path.Combine(appData, "cymevan");
+            Directory.CreateDirectory(Path.Combine(hall, "games", "101"));
+            File.WriteAllText(Path.Combine(hall, "mygames.xml"), "<MyGames />");
+            File.WriteAllText(Path.Combine(hall, "games", "101", "gooddetail.txt"), "detail");
+
+            Assert.Equal(0, RunUnsist(appData));
+            Assert.False(Directory.Exists(hall));
+            Assert.True(Directory.Exists(appData));
+
+            Assert.Equal(0, RunUnsist(appData));
+        }
+    }
+}
