@@ -72,7 +72,7 @@ namespace GameClient
                 gm = new GameManager(mCachePath);
                 wcm = new WirelessClientManager();
                 mTreeNode = null;
-                if (CommonFunction.InternetCheckConnection("http://www.gamevendor.example", 1, 0))
+                if (CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, 1, 0))
                 {
                     gm.GetConfigAsync();
                 }
@@ -589,6 +589,7 @@ namespace GameClient
             if ((sender as Button).Tag is MyTreeNodeBean)
             {           
                 mTreeNode = (MyTreeNodeBean)((Button)sender).Tag;
+                mCurPageIndex = 0;
                 RefreshGameListPanel(mTreeNode);
                 RefreshScrollBar(null);
                 
@@ -596,14 +597,14 @@ namespace GameClient
             else
             {
                 Game game = (Game)((Button)sender).Tag;
-                SetGoodDetailWinodow(game);
                 // 2012/2/15 应该 更具商品ID 获取 详细商品信息
-                if (CommonFunction.InternetCheckConnection("http://www.gamevendor.example", 1, 0))
+                if (CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, 1, 0))
                 {
                     // game.ID must be a numeric string here, since Convert.ToInt32 throws on
                     // anything else.
                     gm.GetDetailGood(Convert.ToInt32(game.ID));
                 }
+                SetGoodDetailWinodow(game);
                 SpecificGame.Visibility = Visibility.Visible;
                 canvasHall.Visibility = Visibility.Hidden;
                 panelCurrentGameHall.Visibility = Visibility.Hidden;
@@ -1082,7 +1083,7 @@ namespace GameClient
 
         private void btnLand_Click(object sender, RoutedEventArgs e)
         {
-            if (!CommonFunction.InternetCheckConnection("http://www.gamevendor.example", 1, 0))
+            if (!CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, 1, 0))
             {
                 Message newMessage = new Message();
                 newMessage.SetMessage("请查看网络是否连接！");
@@ -1090,7 +1091,7 @@ namespace GameClient
                 newMessage.ShowDialog();
                 return;
             }
-            // The server config is requested only at startup, and only if the site is reachable
+            // The server config is requested only at startup, and only if the service is reachable
             // then. Until it arrives, sign-in is refused.
             if (gm.GetConfig() == null)
             {
