@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using ICSharpCode.SharpZipLib.Zip;
 using UltimateFramework.Utility;
 using Xunit;
 
@@ -43,7 +44,7 @@ namespace GameClient.Tests
         }
 
         [Fact]
-        public void ZippedFolderUnpacksWholeOrFlatAndOnlyUnZipFileDeletesTheArchive()
+        public void ZippedFolderUnpacksWholeAndUnZipFileKeepsTheArchiveFoldersThenDeletesIt()
         {
             Directory.CreateDirectory(Path.Combine(mRoot, "pack"));
             File.WriteAllText(Path.Combine(mRoot, "pack", "command.config"), "<Translate />");
@@ -55,11 +56,22 @@ namespace GameClient.Tests
             Assert.Equal("<Translate />", File.ReadAllText(unpacked));
             Assert.True(File.Exists(zip));
 
-            Directory.CreateDirectory(Path.Combine(mRoot, "flat"));
-            Assert.Equal(" ", UnZipFloClass.unZipFile(zip, Path.Combine(mRoot, "flat")));
-            Assert.Equal("<Translate />", File.ReadAllText(Path.Combine(mRoot, "flat", "command.config")));
+            // A folder, a folder inside it, then a file at the top of the archive.
+            using (ZipOutputStream layered = new ZipOutputStream(File.Create(zip)))
+            {
+                foreach (string entry in new[] { "ui/btn.png", "ui/deep/press.png", "setting.config" })
+                {
+                    layered.PutNextEntry(new ZipEntry(entry));
+                    layered.Write(Encoding.ASCII.GetBytes(entry), 0, entry.Length);
+                }
+            }
+            Directory.CreateDirectory(Path.Combine(mRoot, "game"));
+            Assert.Equal("setting.config", UnZipFloClass.unZipFile(zip, Path.Combine(mRoot, "game")));
+            Assert.Equal("ui/btn.png", File.ReadAllText(Path.Combine(mRoot, "game", "ui", "btn.png")));
+            Assert.Equal("ui/deep/press.png", File.ReadAllText(Path.Combine(mRoot, "game", "ui", "deep", "press.png")));
+            Assert.Equal("setting.config", File.ReadAllText(Path.Combine(mRoot, "game", "setting.config")));
             Assert.False(File.Exists(zip));
-            Assert.StartsWith("1; ", UnZipFloClass.unZipFile(zip, Path.Combine(mRoot, "flat")));
+            Assert.StartsWith("1; ", UnZipFloClass.unZipFile(zip, Path.Combine(mRoot, "game")));
         }
     }
 }

@@ -15,13 +15,14 @@ namespace GameClient
         public static string unZipFile(string TargetFile, string fileDir)
         {
             string rootFile = " ";
+            ZipInputStream s = null;
 
             try
             {
 
                 //读取压缩文件(zip文件)，准备解压缩
 
-                ZipInputStream s = new ZipInputStream(File.OpenRead(TargetFile.Trim()));
+                s = new ZipInputStream(File.OpenRead(TargetFile.Trim()));
 
                 ZipEntry theEntry;
 
@@ -45,7 +46,7 @@ namespace GameClient
                     string fileName = Path.GetFileName(theEntry.Name);
 
 
-                    if (rootDir == " " && fileName != "")
+                    if (rootDir == "" && fileName != "")
                     {
                         path = fileDir;
 
@@ -53,7 +54,7 @@ namespace GameClient
                     }
 
 
-                    else if (rootDir != " " && fileName != "" && rootDir.IndexOf("\\") > 0)
+                    else if (rootDir != "" && fileName != "")
                     {
 
                         path = fileDir + "\\" + rootDir;
@@ -74,34 +75,37 @@ namespace GameClient
 
                         //写入文件
 
-                        FileStream streamWriter = File.Create(targetPath);
-
-                        int size = 2048;
-
-                        byte[] data = new byte[2048];
-
-                        while (true)
+                        Directory.CreateDirectory(path);
+                        using (FileStream streamWriter = File.Create(targetPath))
                         {
 
-                            // Read returns 0 at the end of the current entry, which ends this copy
-                            // loop.
-                            size = s.Read(data, 0, data.Length);
+                            int size = 2048;
 
-                            if (size > 0)
+                            byte[] data = new byte[2048];
+
+                            while (true)
                             {
 
-                                streamWriter.Write(data, 0, size);
+                                // Read returns 0 at the end of the current entry, which ends this copy
+                                // loop.
+                                size = s.Read(data, 0, data.Length);
 
+                                if (size > 0)
+                                {
+
+                                    streamWriter.Write(data, 0, size);
+
+                                }
+
+                                else
+                                {
+
+                                    break;
+
+                                }
                             }
-
-                            else
-                            {
-
-                                break;
-
-                            }
+                            streamWriter.Close();
                         }
-                        streamWriter.Close();
                     }
 
                 }
@@ -122,7 +126,9 @@ namespace GameClient
             finally
             {
 
-                // The archive is deleted whether or not extraction succeeded.
+                // The archive is closed and deleted whether or not extraction succeeded.
+                if (s != null)
+                    s.Close();
                 File.Delete(TargetFile);
             }
         }

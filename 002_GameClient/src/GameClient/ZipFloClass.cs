@@ -23,11 +23,18 @@ namespace GameClient
             if (strFile[strFile.Length - 1] != Path.DirectorySeparatorChar)
                 strFile += Path.DirectorySeparatorChar;
             ZipOutputStream s = new ZipOutputStream(File.Create(strZip));
-            // The level ranges from 0 (store) to 9 (smallest).
-            s.SetLevel(6); // 设置压缩级别:6
-            zip(strFile, s, strFile);
-            s.Finish();
-            s.Close();
+            try
+            {
+                // The level ranges from 0 (store) to 9 (smallest).
+                s.SetLevel(6); // 设置压缩级别:6
+                zip(strFile, s, strFile);
+                s.Finish();
+            }
+            finally
+            {
+                // Closed on failure too, so the archive file is not held open.
+                s.Close();
+            }
         }
 
         /// <summary>  
