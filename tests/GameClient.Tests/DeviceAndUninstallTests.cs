@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace GameClient.Tests
@@ -13,24 +14,28 @@ namespace GameClient.Tests
     public class DeviceAndUninstallTests
     {
         [Fact]
-        public void PhoneAnnouncementHandsOnItsAddressAndOtherHeadersDoNot()
+        public void PhoneAnnouncementsHandOnTheirAddressesAndOtherDatagramsDoNot()
         {
-            AutoConnect autoConnect = new AutoConnect();
+            // Made off the test's own context, as the window's would be, so its operation does
+            // not hold the test open.
+            AutoConnect autoConnect = Task.Run(() => new AutoConnect()).Result;
             List<string> found = new List<string>();
-            ManualResetEvent announced = new ManualResetEvent(false);
-            autoConnect.OnAutoConnect += ip => { found.Add(ip); announced.Set(); };
+            CountdownEvent announced = new CountdownEvent(2);
+            autoConnect.OnAutoConnect += ip => { lock (found) found.Add(ip); announced.Signal(); };
             autoConnect.StartAutoConnect();
 
             using (UdpClient phone = new UdpClient())
             {
                 byte[] other = Encoding.ASCII.GetBytes("17WE---").Concat(new byte[] { 127, 0, 0, 8 }).ToArray();
                 byte[] hello = Encoding.ASCII.GetBytes("cymevan").Concat(new byte[] { 127, 0, 0, 9 }).ToArray();
-                phone.Send(other, other.Length, "127.0.0.1", 54321);
-                phone.Send(hello, hello.Length, "127.0.0.1", 54321);
+                byte[] shortOne = Encoding.ASCII.GetBytes("cymevan");
+                byte[] again = Encoding.ASCII.GetBytes("cymevan").Concat(new byte[] { 127, 0, 0, 10 }).ToArray();
+                foreach (byte[] datagram in new[] { other, hello, shortOne, again })
+                    phone.Send(datagram, datagram.Length, "127.0.0.1", 54321);
             }
 
-            Assert.True(announced.WaitOne(5000));
-            Assert.Equal(new[] { "127.0.0.9" }, found);
+            Assert.True(announced.Wait(5000));
+            Assert.Equal(new[] { "127.0.0.10", "127.0.0.9" }, found.OrderBy(ip => ip));
         }
 
         private static int RunUnsist(string appData)

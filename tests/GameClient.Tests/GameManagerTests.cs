@@ -162,6 +162,19 @@ namespace GameClient.Tests
         }
 
         [Fact]
+        public void ThumbnailThatIsNotThereEndsLoadingAndTellsTheView()
+        {
+            string missing = new Uri(new Uri(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService), "/files/missing.png").ToString();
+            Game game = new Game(new System.Collections.Hashtable { { "goodsid", "150" }, { "goodsimage", missing } }, mCache, false);
+            bool changed = false;
+            game.OnGameChanged += (s, e) => changed = true;
+            game.DownLoadImageAsync();
+            WaitFor(() => changed);
+            Assert.False(game.IsLoadingImage);
+            Assert.False(File.Exists(game.Image));
+        }
+
+        [Fact]
         public void AdIsThereWhenLoadAdReturnsAndItsPictureDownloads()
         {
             GameManager gm = new GameManager(mCache);

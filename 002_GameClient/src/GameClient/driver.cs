@@ -459,10 +459,10 @@ namespace GameClient
             //游戏菜单图
             if (mThumbFile == (string)e.UserState)
             {
-                if (e.Cancelled || (e.Error != null))
-                    return;
-                // WriteAllBytes replaces any existing file at the path.
-                File.WriteAllBytes((string)e.UserState, e.Result);
+                // A failed or cancelled download writes nothing, but still ends the loading state
+                // and raises the event. WriteAllBytes replaces any existing file at the path.
+                if (!e.Cancelled && (e.Error == null))
+                    File.WriteAllBytes((string)e.UserState, e.Result);
                 mIsLoadingImage = false;
 
                 //激发改变事件
@@ -567,6 +567,7 @@ namespace GameClient
                     }
                 }
             }
+            reader.Close();
             foreach (string file in res.Keys)
             {
                 mUiConfigFile.Add(mConfigPath + "\\" + file);
@@ -1006,18 +1007,15 @@ namespace GameClient
         private void UdpReceiveCallback(IAsyncResult result)
         {
             UdpReceiveState rs = (UdpReceiveState)result.AsyncState;
-            if (rs.b[0] == 0)
-            {
-                return;
-            }
             try
             {
                 IPEndPoint iep = new IPEndPoint(IPAddress.Any, UDP_PORT);
                 EndPoint tempRemoteEp = iep;
                 int rcvBuf = rs.s.EndReceiveFrom(result, ref tempRemoteEp);
 
-                // Only datagrams that fill the whole 11-byte buffer are handled.
-                if (rcvBuf == rs.b.Length)
+                // Only datagrams that fill the whole 11-byte buffer and do not start with 0 are
+                // handled.
+                if (rcvBuf == rs.b.Length && rs.b[0] != 0)
                 {
                     string tmpInfo = Encoding.ASCII.GetString(rs.b, 0, 7);
                     if (!tmpInfo.Equals("cymevan"))
@@ -1034,6 +1032,10 @@ namespace GameClient
                     //主线程工作
                     asyncOp.Post(ReceiveUdpMessage, iTmp);
                 }
+                // Listens on for the next announcement.
+                mUdpSocket.BeginReceiveFrom
+                        (rs.b, 0, rs.b.Length, SocketFlags.None, ref tempRemoteEp,
+                        new AsyncCallback(UdpReceiveCallback), rs);
             }
             catch (Exception)//网络问题导致UDP接收中断
             {
