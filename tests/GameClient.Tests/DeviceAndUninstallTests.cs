@@ -38,6 +38,21 @@ namespace GameClient.Tests
             Assert.Equal(new[] { "127.0.0.10", "127.0.0.9" }, found.OrderBy(ip => ip));
         }
 
+        [Fact]
+        public void ButtonWhoseCommandHasNoKnownActionSkipsIt()
+        {
+            string map = Path.Combine(Path.GetTempPath(), "command-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(map, "<Translate><Button id=\"65536\"><Down><Command action=\"Jump\" key=\"32\"></Command></Down></Button></Translate>");
+            WirelessClientHandler handler = new WirelessClientHandler(CommonFunction.Platform.X64);
+            handler.SetKeyTranslater(map);
+            File.Delete(map);
+
+            byte[] press = new byte[20];
+            BitConverter.GetBytes(65536).CopyTo(press, 4);
+            Task played = Task.Run(() => handler.HandleWirelessClientEvent(null, new WirelessClientEventArgs(press)));
+            Assert.True(played.Wait(5000));
+        }
+
         private static int RunUnsist(string appData)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unsist.exe"));

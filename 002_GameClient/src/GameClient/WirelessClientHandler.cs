@@ -245,6 +245,11 @@ namespace GameClient
                     // presses, so two playing sequences can interleave.
                     break;
                 }
+                else
+                {
+                    // A command whose action is missing or unrecognised is skipped.
+                    queue.Dequeue();
+                }
             }
         }
 
@@ -454,164 +459,172 @@ namespace GameClient
         {
             Translater translater = null;
             XmlTextReader reader = new XmlTextReader(xml);
-            reader.DtdProcessing = DtdProcessing.Ignore;
-            ButtonHandler button = null;
-            Command cmd = null;
-            string translateType = "";
-            // Stays 0 until a ControllerType element is read. After that, its value applies to
-            // every later Button until another ControllerType appears.
-            int ct = 0;
-            while (reader.Read())
+            try
             {
-                switch (reader.NodeType)
+                reader.DtdProcessing = DtdProcessing.Ignore;
+                ButtonHandler button = null;
+                Command cmd = null;
+                string translateType = "";
+                // Stays 0 until a ControllerType element is read. After that, its value applies to
+                // every later Button until another ControllerType appears.
+                int ct = 0;
+                while (reader.Read())
                 {
-                    case XmlNodeType.Element:
-                        {
-                            if (reader.Name.Equals("Translate"))
+                    switch (reader.NodeType)
+                    {
+                        case XmlNodeType.Element:
                             {
-                                translater = new Translater();
-                            }
-                            else if (reader.Name.Equals("ControllerType"))
-                            {
-                                if (reader.HasAttributes)
+                                if (reader.Name.Equals("Translate"))
                                 {
-                                    for (int i = 0; i < reader.AttributeCount; ++i)
-                                    {
-                                        reader.MoveToAttribute(i);
-                                        // An empty attribute value is skipped. A non-integer value
-                                        // makes ReadContentAsInt throw FormatException.
-                                        if (reader.Name.Equals("type") && reader.Value != "")
-                                        {
-                                            ct = reader.ReadContentAsInt();
-                                        }
-                                    }
-                                    // Moves the reader back from the attributes to the element, so
-                                    // the next Read continues past the element.
-                                    reader.MoveToElement();
+                                    translater = new Translater();
                                 }
-                            }
-                            else if (reader.Name.Equals("Button"))
-                            {
-                                // A Button or Command written as a self-closing tag raises no
-                                // EndElement event, so it is never added. These elements need
-                                // explicit end tags.
-                                button = new ButtonHandler();
-                                if (reader.HasAttributes)
+                                else if (reader.Name.Equals("ControllerType"))
                                 {
-                                    for (int i = 0; i < reader.AttributeCount; ++i)
+                                    if (reader.HasAttributes)
                                     {
-                                        reader.MoveToAttribute(i);
-                                        if (reader.Name.Equals("id") && reader.Value != "")
+                                        for (int i = 0; i < reader.AttributeCount; ++i)
                                         {
-                                            button.Id = reader.ReadContentAsInt();
-                                        }
-                                    }
-                                    reader.MoveToElement();
-                                }
-                            }
-                            else if (reader.Name.Equals("Down"))
-                            {
-                                // Marks where the following Command elements go until the matching
-                                // end tag clears it.
-                                translateType = reader.Name;
-                            }
-                            else if (reader.Name.Equals("Up"))
-                            {
-                                translateType = reader.Name;
-                            }
-                            else if (reader.Name.Equals("Command"))
-                            {
-                                // Attribute values are parsed as int or bool, so malformed text
-                                // throws and aborts the parse.
-                                cmd = new Command();
-                                if (reader.HasAttributes)
-                                {
-                                    for (int i = 0; i < reader.AttributeCount; ++i)
-                                    {
-                                        reader.MoveToAttribute(i);
-                                        if (reader.HasValue)
-                                        {
-                                            if (reader.Name.Equals("action"))
+                                            reader.MoveToAttribute(i);
+                                            // An empty attribute value is skipped. A non-integer value
+                                            // makes ReadContentAsInt throw FormatException.
+                                            if (reader.Name.Equals("type") && reader.Value != "")
                                             {
-                                                string action = reader.ReadContentAsString();
-                                                if (action.Equals("KeyDown"))
-                                                {
-                                                    cmd.Type = CommandType.KeyDown;
-                                                }
-                                                else if (action.Equals("KeyUp"))
-                                                {
-                                                    cmd.Type = CommandType.KeyUp;
-                                                }
-                                                else if (action.Equals("Wait"))
-                                                {
-                                                    cmd.Type = CommandType.Wait;
-                                                }
-                                            }
-                                            else if (reader.Name.Equals("key"))
-                                            {
-                                                cmd.Key = reader.ReadContentAsInt();
-                                            }
-                                            else if (reader.Name.Equals("extend"))
-                                            {
-                                                cmd.Extend = reader.ReadContentAsBoolean();
-                                            }
-                                            else if (reader.Name.Equals("time"))
-                                            {
-                                                cmd.Time = reader.ReadContentAsInt();
-                                            }
-                                            else if (reader.Name.Equals("repeat"))
-                                            {
-                                                cmd.Repeat = reader.ReadContentAsInt();
+                                                ct = reader.ReadContentAsInt();
                                             }
                                         }
+                                        // Moves the reader back from the attributes to the element, so
+                                        // the next Read continues past the element.
+                                        reader.MoveToElement();
                                     }
-                                    reader.MoveToElement();
                                 }
-                            }
-                        }
-                        break;
-                    case XmlNodeType.EndElement:
-                        {
-                            if (reader.Name.Equals("Translate"))
-                            {
-                            }
-                            else if (reader.Name.Equals("Button"))
-                            {
-                                if (button != null)
+                                else if (reader.Name.Equals("Button"))
                                 {
-                                    // Requires a Translate start tag before the first Button
-                                    // closes. Otherwise translater is still null here.
-                                    translater.Add(button, ct);
-                                    button = null;
+                                    // A Button or Command written as a self-closing tag raises no
+                                    // EndElement event, so it is never added. These elements need
+                                    // explicit end tags.
+                                    button = new ButtonHandler();
+                                    if (reader.HasAttributes)
+                                    {
+                                        for (int i = 0; i < reader.AttributeCount; ++i)
+                                        {
+                                            reader.MoveToAttribute(i);
+                                            if (reader.Name.Equals("id") && reader.Value != "")
+                                            {
+                                                button.Id = reader.ReadContentAsInt();
+                                            }
+                                        }
+                                        reader.MoveToElement();
+                                    }
                                 }
-                            }
-                            else if (reader.Name.Equals("Down"))
-                            {
-                                translateType = "";
-                            }
-                            else if (reader.Name.Equals("Up"))
-                            {
-                                translateType = "";
-                            }
-                            else if (reader.Name.Equals("Command"))
-                            {
-                                if (cmd != null)
+                                else if (reader.Name.Equals("Down"))
                                 {
-                                    // A Command outside Down or Up is discarded. A Command outside
-                                    // any Button fails at the Add call because button is null.
-                                    if (translateType.Equals("Down"))
+                                    // Marks where the following Command elements go until the matching
+                                    // end tag clears it.
+                                    translateType = reader.Name;
+                                }
+                                else if (reader.Name.Equals("Up"))
+                                {
+                                    translateType = reader.Name;
+                                }
+                                else if (reader.Name.Equals("Command"))
+                                {
+                                    // Attribute values are parsed as int or bool, so malformed text
+                                    // throws and aborts the parse.
+                                    cmd = new Command();
+                                    if (reader.HasAttributes)
                                     {
-                                        button.DownSeq.Add(cmd);
-                                    }
-                                    else if (translateType.Equals("Up"))
-                                    {
-                                        button.UpSeq.Add(cmd);
+                                        for (int i = 0; i < reader.AttributeCount; ++i)
+                                        {
+                                            reader.MoveToAttribute(i);
+                                            if (reader.HasValue)
+                                            {
+                                                if (reader.Name.Equals("action"))
+                                                {
+                                                    string action = reader.ReadContentAsString();
+                                                    if (action.Equals("KeyDown"))
+                                                    {
+                                                        cmd.Type = CommandType.KeyDown;
+                                                    }
+                                                    else if (action.Equals("KeyUp"))
+                                                    {
+                                                        cmd.Type = CommandType.KeyUp;
+                                                    }
+                                                    else if (action.Equals("Wait"))
+                                                    {
+                                                        cmd.Type = CommandType.Wait;
+                                                    }
+                                                }
+                                                else if (reader.Name.Equals("key"))
+                                                {
+                                                    cmd.Key = reader.ReadContentAsInt();
+                                                }
+                                                else if (reader.Name.Equals("extend"))
+                                                {
+                                                    cmd.Extend = reader.ReadContentAsBoolean();
+                                                }
+                                                else if (reader.Name.Equals("time"))
+                                                {
+                                                    cmd.Time = reader.ReadContentAsInt();
+                                                }
+                                                else if (reader.Name.Equals("repeat"))
+                                                {
+                                                    cmd.Repeat = reader.ReadContentAsInt();
+                                                }
+                                            }
+                                        }
+                                        reader.MoveToElement();
                                     }
                                 }
                             }
-                        }
-                        break;
+                            break;
+                        case XmlNodeType.EndElement:
+                            {
+                                if (reader.Name.Equals("Translate"))
+                                {
+                                }
+                                else if (reader.Name.Equals("Button"))
+                                {
+                                    if (button != null)
+                                    {
+                                        // Requires a Translate start tag before the first Button
+                                        // closes. Otherwise translater is still null here.
+                                        translater.Add(button, ct);
+                                        button = null;
+                                    }
+                                }
+                                else if (reader.Name.Equals("Down"))
+                                {
+                                    translateType = "";
+                                }
+                                else if (reader.Name.Equals("Up"))
+                                {
+                                    translateType = "";
+                                }
+                                else if (reader.Name.Equals("Command"))
+                                {
+                                    if (cmd != null)
+                                    {
+                                        // A Command outside Down or Up is discarded. A Command outside
+                                        // any Button fails at the Add call because button is null.
+                                        if (translateType.Equals("Down"))
+                                        {
+                                            button.DownSeq.Add(cmd);
+                                        }
+                                        else if (translateType.Equals("Up"))
+                                        {
+                                            button.UpSeq.Add(cmd);
+                                        }
+                                    }
+                                }
+                            }
+                            break;
+                    }
                 }
+            }
+            finally
+            {
+                // Closed on a parse error too, so the mapping file is not held open.
+                reader.Close();
             }
             // Null when the file has no Translate element.
             return translater;
