@@ -160,6 +160,7 @@ namespace GameClient
                 return;
             }
             
+            mIsClientStop = true;
             mTcpClient.Close();
             uiFile = null;
             mSendingCmd = SendingCommand.Unsend;
@@ -466,10 +467,19 @@ namespace GameClient
                         rs.ns.BeginRead(rs.Buffer, 0, rs.Buffer.Length, new AsyncCallback(ReceiveCallback), rs);
                     }
                 }
-                else { mState = WirelessClienConnecttState.State_UnConnect; }
+                else
+                {
+                    mState = WirelessClienConnecttState.State_UnConnect;
+                    throw new Exception("The connection was closed by the remote side!");
+                }
             }
             catch (Exception)
             {
+                // A broken stream or message ends the connection, reported as a disconnect
+                // unless CancelConnect or Disconnect closed it.
+                rs.ns.Close();
+                if (!mIsClientStop)
+                    asyncOp.Post(ConnectOperationCompleted, null);
                 return;
             }
         }
@@ -511,14 +521,17 @@ namespace GameClient
         private void UdpReceiveCallback(IAsyncResult result)
         {
             UdpReceiveState urs = (UdpReceiveState)result.AsyncState;
-            if (urs.b[0] == 0)
-                return;
             try
             {
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
                 EndPoint Remote = (sender);
                 int len = urs.s.EndReceiveFrom(result, ref Remote);
-                if (len == urs.b.Length)
+                // A datagram of another length, or starting with 0, is skipped like a foreign one.
+                if (len != urs.b.Length || urs.b[0] == 0)
+                {
+                    mUdpSocket.BeginReceiveFrom(urs.b, 0, urs.b.Length, SocketFlags.None, ref Remote, new AsyncCallback(UdpReceiveCallback), urs);
+                }
+                else
                 {
                     string str = Encoding.ASCII.GetString(urs.b, 0, 4);
                     if (str.Equals("17WE"))
