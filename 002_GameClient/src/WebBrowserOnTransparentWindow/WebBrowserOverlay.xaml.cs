@@ -58,10 +58,14 @@ namespace WebBrowserOnTransparentWindow
 
                         GameClient.CommonFunction.POINT point = new GameClient.CommonFunction.POINT(size);
 
-                        this.Left = sPointOffset.X;
-                        this.Top = sPointOffset.Y;
-                        this.Width = point.X;
-                        this.Height = point.Y;
+                        // Left, Top, Width and Height are device-independent units, so the pixels
+                        // are turned back into them.
+                        Point screenOffset = matrix.TransformFromDevice.Transform(new Point(sPointOffset.X, sPointOffset.Y));
+                        Point screenSize = matrix.TransformFromDevice.Transform(new Point(point.X, point.Y));
+                        this.Left = screenOffset.X;
+                        this.Top = screenOffset.Y;
+                        this.Width = screenSize.X;
+                        this.Height = screenSize.Y;
 
                         firstShow = false;
                     }
@@ -82,6 +86,8 @@ namespace WebBrowserOnTransparentWindow
                 if (placementTarget.IsVisible)
                 {
                     this.Show();
+                    // No visibility change follows, so the overlay is placed over the target here.
+                    OnSizeLocationChanged();
                 }
             }
             else
