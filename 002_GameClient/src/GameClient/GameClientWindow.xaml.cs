@@ -868,6 +868,7 @@ namespace GameClient
                     message.SetMessage("游戏运行出现问题，\r\n请重新连接，\r\n运行游戏！！");
                     message.Owner = this;
                     message.ShowDialog();
+                    btnPlayGame.IsEnabled = true;
                 }
             }
             else
@@ -1058,14 +1059,14 @@ namespace GameClient
         private void CheckKeyDown(object sender, KeyEventArgs e)
         {
             // GetHashCode on an enum returns its underlying value, so it can be compared with Key
-            // values cast to int. Only the top-row digits, the keypad digits and Tab get through;
-            // every other key is marked handled and never reaches the box.
+            // values cast to int. Only the top-row digits, the keypad digits, Tab, Backspace and
+            // Delete get through; every other key is marked handled and never reaches the box.
             int keyCode = e.Key.GetHashCode();
             if ((keyCode >= (int)Key.D0) && (keyCode <= (int)Key.D9))
             {
                  return;
             }
-            if (keyCode == (int)Key.Tab)
+            if (keyCode == (int)Key.Tab || keyCode == (int)Key.Back || keyCode == (int)Key.Delete)
             {
                 return;
             }
@@ -1091,10 +1092,11 @@ namespace GameClient
                 newMessage.ShowDialog();
                 return;
             }
-            // The server config is requested only at startup, and only if the service is reachable
-            // then. Until it arrives, sign-in is refused.
+            // The server config is requested at startup when the service is reachable, and again
+            // here while it is missing. Until it arrives, sign-in is refused.
             if (gm.GetConfig() == null)
             {
+                gm.GetConfigAsync();
                 Message newMessage = new Message();
                 newMessage.SetMessage("正在取得服务器配置文件，\r\n请稍等！");
                 newMessage.Owner = this;
