@@ -20,8 +20,9 @@ namespace WebBrowserOnTransparentWindow
 
         private FrameworkElement _placementTarget;
         /// <summary>
-        /// Only the first appearance positions the window through Left/Top/Width/Height. Later
-        /// moves and resizes go through MoveWindow in OnSizeLocationChanged.
+        /// The first time the target becomes visible, the window is positioned through
+        /// Left/Top/Width/Height. Other moves and resizes go through MoveWindow in
+        /// OnSizeLocationChanged.
         /// </summary>
         private bool firstShow;
 
