@@ -61,6 +61,8 @@ namespace GameService
             }
             using (HttpListenerResponse response = context.Response)
             {
+                // Each answer closes its connection, so no client reuses one the server has let go.
+                response.KeepAlive = false;
                 byte[] body = context.Request.HttpMethod == "POST" ? Soap(context.Request) : ServeFile(context.Request.Url.AbsolutePath);
                 if (body == null)
                 {

@@ -6,8 +6,10 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 using Xunit;
+
+// One test at a time: Mono can fault when several test classes load the hall's types at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GameClient.Tests
 {
@@ -16,9 +18,12 @@ namespace GameClient.Tests
         [Fact]
         public void PhoneAnnouncementsHandOnTheirAddressesAndOtherDatagramsDoNot()
         {
-            // Made off the test's own context, as the window's would be, so its operation does
-            // not hold the test open.
-            AutoConnect autoConnect = Task.Run(() => new AutoConnect()).Result;
+            // Made under a plain context, as the window's is made under its dispatcher's, so its
+            // never-ending operation does not hold the test open.
+            SynchronizationContext testContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            AutoConnect autoConnect = new AutoConnect();
+            SynchronizationContext.SetSynchronizationContext(testContext);
             List<string> found = new List<string>();
             CountdownEvent announced = new CountdownEvent(2);
             autoConnect.OnAutoConnect += ip => { lock (found) found.Add(ip); announced.Signal(); };
@@ -49,8 +54,10 @@ namespace GameClient.Tests
 
             byte[] press = new byte[20];
             BitConverter.GetBytes(65536).CopyTo(press, 4);
-            Task played = Task.Run(() => handler.HandleWirelessClientEvent(null, new WirelessClientEventArgs(press)));
-            Assert.True(played.Wait(5000));
+            // Its own background thread, so a press that never returns fails the test and ends with it.
+            Thread played = new Thread(() => handler.HandleWirelessClientEvent(null, new WirelessClientEventArgs(press))) { IsBackground = true };
+            played.Start();
+            Assert.True(played.Join(5000));
         }
 
         private static int RunUnsist(string appData)
