@@ -8,14 +8,13 @@ namespace Unsist
         static void Main(string[] args)
         {
             string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string new999path = appDataPath + @"\cymevan";
+            string hallFolder = appDataPath + @"\cymevan";
             // A missing folder is skipped rather than throwing DirectoryNotFoundException.
-            if (Directory.Exists(new999path))
+            if (Directory.Exists(hallFolder))
             {
                 // Recursive, so a non-empty folder is removed instead of throwing IOException.
-                Directory.Delete(new999path, true);
+                Directory.Delete(hallFolder, true);
             }
-            string systemDir = Environment.SystemDirectory;
         }
     }
 }
