@@ -35,7 +35,6 @@ namespace GameClient
         private string mAppPath;
         private Game mGame;
         private string mCachePath;
-        private Constant.ShowStatus mShowStatus;
 
         #endregion
 
@@ -46,8 +45,7 @@ namespace GameClient
             try
             {
                 #region Skin Setting
-                Uri uil = new Uri(".\\Resources\\Skins\\DefaultSkin.xaml", UriKind.Relative);
-                ChangeSkins(uil);
+                ChangeSkins(new Uri(Constant.DefaultSkin, UriKind.Relative));
                 #endregion
 
                 #region Initial Global Variaty
@@ -57,22 +55,18 @@ namespace GameClient
 
                 // Create Cach Directory
                 String appPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                mCachePath = appPath + "\\cymevan";
+                mCachePath = appPath + Constant.MessageFolder;
                 if (!Directory.Exists(mCachePath))
                 {
-                    // Splitting "\\cymevan" on '\\' gives an empty first part and "cymevan", so
-                    // the last part is the archive name looked up beside the executable. The unzip
-                    // runs only when the cache folder is missing, so a folder that already exists,
-                    // even a partial one, is never refilled.
-                    string s = "\\cymevan";
-                    string[] split = s.Split(new Char[] { '\\' });
-                    
-                    UnZipFloClass.unzip(mAppPath + split[split.Length - 1], appPath + "\\cymevan\\");
+                    // The archive beside the executable has the cache folder's name, "cymevan". The
+                    // unzip runs only when the cache folder is missing, so a folder that already
+                    // exists, even a partial one, is never refilled.
+                    UnZipFloClass.unzip(mAppPath + "cymevan", mCachePath + "\\");
                 }
                 gm = new GameManager(mCachePath);
                 wcm = new WirelessClientManager();
                 mTreeNode = null;
-                if (CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, 1, 0))
+                if (CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, CommonFunction.FLAG_ICC_FORCE_CONNECTION, 0))
                 {
                     gm.GetConfigAsync();
                 }
@@ -81,14 +75,14 @@ namespace GameClient
                 // Both grids get exactly 9 thumbnails, and the paging code elsewhere depends on
                 // that count: slot i on page p shows item p * 9 + i, and Children[i] is cast to
                 // GameThumbView for i from 0 to 8.
-                for (int index = 0; index < 9; index++)
+                for (int index = 0; index < Constant.GAME_COUNT_PER_PAGE; index++)
                 {
                     GameThumbView thumb = new GameThumbView();
                     thumb.btnGame.Click += new RoutedEventHandler(Game_Click);
                     thumb.GameManager = gm;
                     gamelist.Children.Add(thumb);
                 }
-                for(int index =0;index<9;index++)
+                for(int index =0;index<Constant.GAME_COUNT_PER_PAGE;index++)
                 {
                     GameThumbView thumb = new GameThumbView();
                     thumb.btnGame.Click += new RoutedEventHandler(Game_Click);
@@ -121,7 +115,6 @@ namespace GameClient
         }
         private void GameClientWindow_KeyUp(object sender, KeyEventArgs e)
         {
-            Constant.ShowStatus status = mShowStatus;
         }
         /// <summary>
         /// Every error is appended to Trace\trace.log. Only SystemError and Win32Error also show a
@@ -152,7 +145,7 @@ namespace GameClient
                 || Constant.StatusType.Win32Error == ErrorType)
             {
                 Message message = new Message();
-                message.SetMessage("发生系统重大错误，系统即将关闭,请在Trace目录下查看log!");
+                message.SetMessage(Constant.SystemErrorMessage);
                 message.Owner = this;
                 message.ShowDialog();
                 Close();
@@ -257,8 +250,8 @@ namespace GameClient
             // The result includes this process, so two or more matches means another copy is
             // already running. The check runs in Loaded, after the constructor has already set up
             // the cache and started the config request.
-            Process[] vee = Process.GetProcessesByName("GameHall");
-            if (vee.Length >= 2)
+            Process[] halls = Process.GetProcessesByName("GameHall");
+            if (halls.Length >= 2)
             {
                 Message newMessage = new Message();
                 newMessage.SetMessage("17vee客户端已经开启,\r\n请先关闭客户端！");
@@ -311,20 +304,20 @@ namespace GameClient
 
         private void RefreshCategorysPanel(Categorys categorys)
         {
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < Constant.GAME_COUNT_PER_PAGE; i++)
             {
                 GameThumbView thumb = (gamelist.Children[i] as GameThumbView);
                 // Slots past the end of the data are set to null, which leaves that thumbnail
                 // empty.
-                int index = mCurPageIndex * 9 + i;
+                int index = mCurPageIndex * Constant.GAME_COUNT_PER_PAGE + i;
                 if ((categorys != null) &&
                     (index < categorys.Data.Count))
                 {
-                    thumb.categorys = categorys.Data[index];
+                    thumb.Category = categorys.Data[index];
                 }
                 else
                 {
-                    thumb.categorys = null;
+                    thumb.Category = null;
                 }
             }
         }
@@ -342,7 +335,7 @@ namespace GameClient
                 // Ceiling division by the page size of 9: 10 games gives (10 + 8) / 9 = 2 pages,
                 // and 0 games gives 0 pages. If the list shrinks below the current page, the page
                 // goes back to 0.
-                int Page = (MyGames.Count + 9 - 1) / 9;
+                int Page = (MyGames.Count + Constant.GAME_COUNT_PER_PAGE - 1) / Constant.GAME_COUNT_PER_PAGE;
                 if (mMyGameCurPage >= Page)
                 {
                     mMyGameCurPage = 0;
@@ -362,7 +355,7 @@ namespace GameClient
             // lPage/rPage arrows. EmptyGameHall clears mCurGameList to return to categories.
             if (mCurGameList != null)
             {
-                int Page = (mCurGameList.Count + 9 - 1) / 9;
+                int Page = (mCurGameList.Count + Constant.GAME_COUNT_PER_PAGE - 1) / Constant.GAME_COUNT_PER_PAGE;
                 if (Page > 1)
                 {
                     for (int i = 0; i < Page; i++)
@@ -413,7 +406,7 @@ namespace GameClient
             }
             else if (categorys != null)
             {
-                int Page = (categorys.Data.Count + 9 - 1) / 9;
+                int Page = (categorys.Data.Count + Constant.GAME_COUNT_PER_PAGE - 1) / Constant.GAME_COUNT_PER_PAGE;
                 if (Page > 1)
                 {
                     for (int i = 0; i < Page; i++)
@@ -467,10 +460,10 @@ namespace GameClient
         {
             // Page 1 fills its slots with items 9 to 17. Any slot whose index passes the list end
             // is cleared.
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < Constant.GAME_COUNT_PER_PAGE; i++)
             {
                 GameThumbView thumb = (grid.Children[i] as GameThumbView);
-                int index = page * 9 + i;
+                int index = page * Constant.GAME_COUNT_PER_PAGE + i;
                 if ((games != null) &&
                     (index < games.Count))
                 {
@@ -490,7 +483,7 @@ namespace GameClient
             myGameScrollbar.Children.Clear();
             if(Games!= null)
             {
-                int page = (Games.Count + 9 - 1) / 9;
+                int page = (Games.Count + Constant.GAME_COUNT_PER_PAGE - 1) / Constant.GAME_COUNT_PER_PAGE;
                 if (page > 1)
                 {
                     for (int i = 0; i < page; i++)
@@ -598,7 +591,7 @@ namespace GameClient
             {
                 Game game = (Game)((Button)sender).Tag;
                 // 2012/2/15 应该 更具商品ID 获取 详细商品信息
-                if (CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, 1, 0))
+                if (CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, CommonFunction.FLAG_ICC_FORCE_CONNECTION, 0))
                 {
                     // game.ID must be a numeric string here, since Convert.ToInt32 throws on
                     // anything else.
@@ -621,7 +614,7 @@ namespace GameClient
                     panelProceduce.Visibility = Visibility.Hidden;
                     btnPlayGame.IsEnabled = true;
                     btnPlayGame.Style = ((Style)this.Resources["BtnCanPlayGame"]);
-                    OperationImage.Source =(ImageSource)game.OperationImage();
+                    OperationImage.Source = game.OperationImage();
                 }
                 else
                 {
@@ -773,7 +766,7 @@ namespace GameClient
                 gm.SaveMessage(mGame,false);
                 btnPlayGame.IsEnabled = true;
                 panelProceduce.Visibility = Visibility.Hidden;
-                OperationImage.Source = (ImageSource)mGame.OperationImage();
+                OperationImage.Source = mGame.OperationImage();
                 this.Style = ((Style)this.Resources["StyleSpecificNextGameBackground"]);
                 OperationImage.Visibility = Visibility.Visible;
                 btnPlayGame.Style = ((Style)this.Resources["BtnCanPlayGame"]);
@@ -1084,7 +1077,7 @@ namespace GameClient
 
         private void btnLand_Click(object sender, RoutedEventArgs e)
         {
-            if (!CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, 1, 0))
+            if (!CommonFunction.InternetCheckConnection(ServiceReference.Settings.Default.GameClient_ServiceReference_api_router_GameclientService, CommonFunction.FLAG_ICC_FORCE_CONNECTION, 0))
             {
                 Message newMessage = new Message();
                 newMessage.SetMessage("请查看网络是否连接！");
@@ -1113,7 +1106,7 @@ namespace GameClient
             if (gm.GetUserinfo() != null)
             {
                 UserInfo userInfo = gm.GetUserinfo();
-                if (userInfo.Errorcode == 100)
+                if (userInfo.Errorcode == (int)ReturnCode.Success)
                 {
                     RegisterSuccess(true);
                     labelUserId.Text = userInfo.UserName;

@@ -44,7 +44,7 @@ namespace GameClient
         }
 
         /// 显示的分类
-        public MyTreeNodeBean categorys
+        public MyTreeNodeBean Category
         {
             get { return mCategory; }
             set
