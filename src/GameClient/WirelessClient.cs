@@ -214,10 +214,10 @@ namespace GameClient
 
         private void ConnectCallback(IAsyncResult result)
         {
-            TcpClient tt = (TcpClient)result.AsyncState;
+            TcpClient client = (TcpClient)result.AsyncState;
             try
             {
-                tt.EndConnect(result);
+                client.EndConnect(result);
                 
                 asyncOp.Post(ConnectOperationCompleted, null);
             }
@@ -294,7 +294,7 @@ namespace GameClient
             try
             {
                 NetworkStream ns = mTcpClient.GetStream();
-                IAsyncResult result = ns.BeginWrite(data, 0, data.Length, new AsyncCallback(SendCallback), ns);
+                ns.BeginWrite(data, 0, data.Length, new AsyncCallback(SendCallback), ns);
             }
             catch (Exception)
             {
@@ -397,7 +397,7 @@ namespace GameClient
                 rs.Buffer = new byte[8];
                 rs.ns = ns;
                 rs.Receive_State = ReceiveState.RECEIVE_HEADER;
-                IAsyncResult result = ns.BeginRead(rs.Buffer, 0, rs.Buffer.Length, new AsyncCallback(ReceiveCallback), rs);
+                ns.BeginRead(rs.Buffer, 0, rs.Buffer.Length, new AsyncCallback(ReceiveCallback), rs);
             }
             catch (Exception)
             {

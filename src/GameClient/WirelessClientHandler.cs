@@ -33,15 +33,15 @@ namespace GameClient
         {
             // Type 0 is a press, 1 is a release, and 2 moves the pointer by Arg1 and Arg2. Any
             // other type is ignored.
-            if (e.Type == 0)
+            if (e.Type == WirelessClientEventArgs.EVENT_KEY_DOWN)
             {
                 HandleKeyDown(e.Arg1);
             }
-            else if (e.Type == 1)
+            else if (e.Type == WirelessClientEventArgs.EVENT_KEY_UP)
             {
                 HandleKeyUp(e.Arg1);
             }
-            else if (e.Type == 2)
+            else if (e.Type == WirelessClientEventArgs.EVENT_MOUSE_MOVE)
             {
                 if (m_Sys == CommonFunction.Platform.X86)
                 {
@@ -467,7 +467,7 @@ namespace GameClient
                 string translateType = "";
                 // Stays 0 until a ControllerType element is read. After that, its value applies to
                 // every later Button until another ControllerType appears.
-                int ct = 0;
+                int controllerType = 0;
                 while (reader.Read())
                 {
                     switch (reader.NodeType)
@@ -489,7 +489,7 @@ namespace GameClient
                                             // makes ReadContentAsInt throw FormatException.
                                             if (reader.Name.Equals("type") && reader.Value != "")
                                             {
-                                                ct = reader.ReadContentAsInt();
+                                                controllerType = reader.ReadContentAsInt();
                                             }
                                         }
                                         // Moves the reader back from the attributes to the element, so
@@ -588,7 +588,7 @@ namespace GameClient
                                     {
                                         // Requires a Translate start tag before the first Button
                                         // closes. Otherwise translater is still null here.
-                                        translater.Add(button, ct);
+                                        translater.Add(button, controllerType);
                                         button = null;
                                     }
                                 }
