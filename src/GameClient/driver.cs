@@ -429,12 +429,12 @@ namespace GameClient
         /// 异步下载远程文件
         private void DownLoadFile(string url, string file)
         {
-            WebClient mDL = new WebClient();
-            mDL.DownloadProgressChanged += DownloadProgressChanged;
-            mDL.DownloadDataCompleted += DownloadDataCompleted;
+            WebClient client = new WebClient();
+            client.DownloadProgressChanged += DownloadProgressChanged;
+            client.DownloadDataCompleted += DownloadDataCompleted;
             // The destination path travels as UserState, and both completion handlers route on it.
             // Two downloads aimed at the same path would be indistinguishable.
-            mDL.DownloadDataAsync(new Uri(url), file);
+            client.DownloadDataAsync(new Uri(url), file);
         }
 
         /// 下载进度
@@ -725,16 +725,16 @@ namespace GameClient
         /// 开始异步下载广告图片
         public void DownLoadFile(string filePath)
         {
-            WebClient mDL = new WebClient();
-            mDL.DownloadDataCompleted += mDL_DownloadDataCompleted;
+            WebClient client = new WebClient();
+            client.DownloadDataCompleted += DownloadDataCompleted;
             // mAdrimg must be an absolute URI, otherwise the Uri constructor throws
             // UriFormatException before any request is made. The target path is carried as
             // UserState.
-            mDL.DownloadDataAsync(new Uri(mAdrimg), filePath);
+            client.DownloadDataAsync(new Uri(mAdrimg), filePath);
         }
 
         /// 下载完毕
-        void mDL_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
+        void DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
         {
             // On failure nothing is written and OnAdChanged is not raised, so listeners see only
             // completed images.
@@ -774,15 +774,15 @@ namespace GameClient
         /// 开始异步下载分类图片
         public void DownLoadFile(string filePath)
         {
-            WebClient mDL = new WebClient();
-            mDL.DownloadDataCompleted += mDL_DownloadDataCompleted;
+            WebClient client = new WebClient();
+            client.DownloadDataCompleted += DownloadDataCompleted;
             // CategoryImage must be an absolute URI. The target path returns as UserState for the
             // write.
-            mDL.DownloadDataAsync(new Uri(CategoryImage), filePath);
+            client.DownloadDataAsync(new Uri(CategoryImage), filePath);
         }
 
         /// 下载完毕
-        private void mDL_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
+        private void DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
         {
             // Failed or cancelled downloads leave any previous file in place and raise no event.
             if (e.Cancelled || (e.Error != null))
@@ -1011,14 +1011,14 @@ namespace GameClient
             {
                 IPEndPoint iep = new IPEndPoint(IPAddress.Any, UDP_PORT);
                 EndPoint tempRemoteEp = iep;
-                int rcvBuf = rs.s.EndReceiveFrom(result, ref tempRemoteEp);
+                int received = rs.s.EndReceiveFrom(result, ref tempRemoteEp);
 
                 // Only datagrams that fill the whole 11-byte buffer and do not start with 0 are
                 // handled.
-                if (rcvBuf == rs.b.Length && rs.b[0] != 0)
+                if (received == rs.b.Length && rs.b[0] != 0)
                 {
-                    string tmpInfo = Encoding.ASCII.GetString(rs.b, 0, 7);
-                    if (!tmpInfo.Equals("cymevan"))
+                    string header = Encoding.ASCII.GetString(rs.b, 0, 7);
+                    if (!header.Equals("cymevan"))
                     {
                         // Re-arms the receive so a foreign datagram does not end listening.
                         mUdpSocket.BeginReceiveFrom
@@ -1026,11 +1026,11 @@ namespace GameClient
                                 new AsyncCallback(UdpReceiveCallback), rs);
                         return;
                     }
-                    byte[] iTmp = new byte[4];
+                    byte[] address = new byte[4];
                     //去掉协议头，取后4个字节
-                    new MemoryStream(rs.b) { Position = 7 }.Read(iTmp, 0, 4);
+                    new MemoryStream(rs.b) { Position = 7 }.Read(address, 0, 4);
                     //主线程工作
-                    asyncOp.Post(ReceiveUdpMessage, iTmp);
+                    asyncOp.Post(ReceiveUdpMessage, address);
                 }
                 // Listens on for the next announcement.
                 mUdpSocket.BeginReceiveFrom
