@@ -94,10 +94,10 @@ namespace GameClient
             T returnData = default(T);
             try
             {
-                byte[] be = Convert.FromBase64String(str);
-                string json = System.Text.Encoding.UTF8.GetString(be);
-                PHPSerializationLibrary.PHPSerializer s = new PHPSerializationLibrary.PHPSerializer();
-                returnData = (T)s.Deserialize(json);
+                byte[] bytes = Convert.FromBase64String(str);
+                string serialized = System.Text.Encoding.UTF8.GetString(bytes);
+                PHPSerializationLibrary.PHPSerializer serializer = new PHPSerializationLibrary.PHPSerializer();
+                returnData = (T)serializer.Deserialize(serialized);
             }
             catch (Exception ex)
             {

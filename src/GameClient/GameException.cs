@@ -15,7 +15,7 @@ namespace GameClient
         /// <summary>
         /// 游戏错误类型
         /// </summary>
-        public Constant.StatusType mGameErrorType { get { return mErrorType; } }
+        public Constant.StatusType GameErrorType { get { return mErrorType; } }
 
         /// <summary>
         /// 构造函数

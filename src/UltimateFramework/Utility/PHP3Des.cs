@@ -37,8 +37,7 @@ namespace UltimateFramework.Utility
                 DES.Padding = PaddingMode.Zeros;
                 ICryptoTransform DESEncrypt = DES.CreateEncryptor();
                 byte[] Buffer = System.Text.Encoding.UTF8.GetBytes(a_strString);
-                string s = Convert.ToBase64String(DESEncrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
-                return s;
+                return Convert.ToBase64String(DESEncrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
             }
             catch (Exception)
             {
