@@ -50,19 +50,19 @@ namespace WebBrowserOnTransparentWindow
                         Point size = new Point(_placementTarget.ActualWidth, _placementTarget.ActualHeight);
 
                         var source = (HwndSource)PresentationSource.FromVisual(Owner);
-                        var matrix = source.CompositionTarget;
-                        offset = matrix.TransformToDevice.Transform(offset);
-                        size = matrix.TransformToDevice.Transform(size);
+                        var compositionTarget = source.CompositionTarget;
+                        offset = compositionTarget.TransformToDevice.Transform(offset);
+                        size = compositionTarget.TransformToDevice.Transform(size);
 
                         GameClient.CommonFunction.POINT sPointOffset = new GameClient.CommonFunction.POINT(offset);
                         GameClient.CommonFunction.ClientToScreen(source.Handle, ref sPointOffset);
 
-                        GameClient.CommonFunction.POINT point = new GameClient.CommonFunction.POINT(size);
+                        GameClient.CommonFunction.POINT pixelSize = new GameClient.CommonFunction.POINT(size);
 
                         // Left, Top, Width and Height are device-independent units, so the pixels
                         // are turned back into them.
-                        Point screenOffset = matrix.TransformFromDevice.Transform(new Point(sPointOffset.X, sPointOffset.Y));
-                        Point screenSize = matrix.TransformFromDevice.Transform(new Point(point.X, point.Y));
+                        Point screenOffset = compositionTarget.TransformFromDevice.Transform(new Point(sPointOffset.X, sPointOffset.Y));
+                        Point screenSize = compositionTarget.TransformFromDevice.Transform(new Point(pixelSize.X, pixelSize.Y));
                         this.Left = screenOffset.X;
                         this.Top = screenOffset.Y;
                         this.Width = screenSize.X;
@@ -133,22 +133,22 @@ namespace WebBrowserOnTransparentWindow
             Point size = new Point(_placementTarget.ActualWidth, _placementTarget.ActualHeight);
 
             var source = (HwndSource)PresentationSource.FromVisual(Owner);
-            var matrix = source.CompositionTarget;
-            offset = matrix.TransformToDevice.Transform(offset);
-            size = matrix.TransformToDevice.Transform(size);
+            var compositionTarget = source.CompositionTarget;
+            offset = compositionTarget.TransformToDevice.Transform(offset);
+            size = compositionTarget.TransformToDevice.Transform(size);
 
             GameClient.CommonFunction.POINT sPointOffset = new GameClient.CommonFunction.POINT(offset);
             GameClient.CommonFunction.ClientToScreen(source.Handle, ref sPointOffset);
 
-            GameClient.CommonFunction.POINT point = new GameClient.CommonFunction.POINT(size);
+            GameClient.CommonFunction.POINT pixelSize = new GameClient.CommonFunction.POINT(size);
 
             // The overlay has no HwndSource until it has been shown once, so the move is skipped
             // before then.
-            var source1 = (HwndSource)PresentationSource.FromVisual(this);
-            if (source1 != null)
+            var overlaySource = (HwndSource)PresentationSource.FromVisual(this);
+            if (overlaySource != null)
             {
-                GameClient.CommonFunction.MoveWindow(source1.Handle, sPointOffset.X, 
-                    sPointOffset.Y, point.X, point.Y, true);
+                GameClient.CommonFunction.MoveWindow(overlaySource.Handle, sPointOffset.X, 
+                    sPointOffset.Y, pixelSize.X, pixelSize.Y, true);
             }
         }
     }
