@@ -31,7 +31,7 @@ namespace GameClient
         /// <summary>
         /// Set this before any click so that dialogs are owned by the game window.
         /// </summary>
-        public GameClientWindow Inherit { set { mParent = value; } }
+        public GameClientWindow ParentWindow { set { mParent = value; } }
 
         /// <summary>
         /// 无线客户端

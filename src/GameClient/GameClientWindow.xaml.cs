@@ -557,7 +557,7 @@ namespace GameClient
             {
                 ConnectView connectView = new ConnectView();
                 connectView.WirelessClient = device;
-                connectView.Inherit = this;
+                connectView.ParentWindow = this;
                 connectList.Children.Add(connectView);
                 connectView.btnRemoveConnect.Click += new RoutedEventHandler(btnRemoveConnect_Click);
             }
@@ -1108,14 +1108,14 @@ namespace GameClient
                 UserInfo userInfo = gm.GetUserinfo();
                 if (userInfo.Errorcode == (int)ReturnCode.Success)
                 {
-                    RegisterSuccess(true);
+                    ShowLanded(true);
                     labelUserId.Text = userInfo.UserName;
                 }
             }
         }
-        private void RegisterSuccess(bool arg)
+        private void ShowLanded(bool landed)
         {
-            if (arg)
+            if (landed)
             {
                 //登陆成功后
                 btnLand.Visibility = Visibility.Hidden;
@@ -1139,7 +1139,7 @@ namespace GameClient
             // The logout request is not awaited; the panel returns to the signed-out state at
             // once.
             gm.LogoutAsync();
-            RegisterSuccess(false);
+            ShowLanded(false);
         }
         private void btnSysSetCurrent_Click(object sender, RoutedEventArgs e)
         {
